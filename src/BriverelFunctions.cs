@@ -8,7 +8,7 @@ namespace BriverelFunctions
     {
         public static bool DirectoryExists(string path)
         {
-            return Directory.Exists(path);
+            return Directory.Exists(LocalPath(path));
         }
 
         public static bool FileExists(string path)

@@ -10,7 +10,7 @@ namespace ZalleDor.Tests
 
         public WatchListTests()
         {
-            MainWorker.userPathSettings = Path.Combine(root, "WI-QSO-Party");
+            MainWorker.userPathSettings = root + @"\WI-QSO-Party";
         }
 
         public void Dispose()
