@@ -1,7 +1,6 @@
 using BriverelFunctions;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using static ZalleDor.MainWorker;
 
 namespace ZalleDor
 {
