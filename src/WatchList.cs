@@ -13,7 +13,7 @@ namespace ZalleDor
             string P = MainWorker.userPathSettings;
             P = P.Replace("WI-QSO-Party", "ACLog");
 
-            if (!global::BriverelFunctions.ApplicationPath.DirectoryExists(P))
+            if (!ApplicationPath.DirectoryExists(P))
                 return;
 
             P += @"\WatchList.txt";
@@ -23,14 +23,14 @@ namespace ZalleDor
                 //Clear existing Watch List
                 WatchListRecords.WatchlistRecords.Clear();
 
-                if (global::BriverelFunctions.ApplicationPath.FileExists(P))
+                if (ApplicationPath.FileExists(P))
                 {
                     //Read in Watch List File
-                    foreach (string s in global::BriverelFunctions.FileFunctions.ReadAsciiFile(P, true))
+                    foreach (string s in FileFunctions.ReadAsciiFile(P, true))
                     {
                         VariablesWatchListRecords V = new VariablesWatchListRecords();
                         
-                        List<string> dat = global::BriverelFunctions.StringFunctions.ParseCommaDelimitedData(s);
+                        List<string> dat = StringFunctions.ParseCommaDelimitedData(s);
 
                         V.Call = dat[0];
                         V.Description = dat[1];
